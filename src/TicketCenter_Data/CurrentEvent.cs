@@ -1,0 +1,6 @@
+namespace TicketCenter_Data
+{
+    public partial class CurrentEvent
+    {
+    }
+}
