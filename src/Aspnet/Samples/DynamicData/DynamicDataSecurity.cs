@@ -1,0 +1,18 @@
+namespace Aspnet.Samples.DynamicData
+{
+    using System.Linq;
+    using System.Web.Security;
+
+    /// <summary>
+    /// Answers whether the signed-in user holds one of the administrative roles declared on AdminRoles.
+    /// </summary>
+    public class DynamicDataSecurity
+    {
+        public bool IsUserInAdmimistrativeRole()
+        {
+            return typeof(AdminRoles).GetCustomAttributes(typeof(SecurityAttribute), true)
+                .OfType<SecurityAttribute>()
+                .Any(attribute => Roles.IsUserInRole(attribute.Role));
+        }
+    }
+}
