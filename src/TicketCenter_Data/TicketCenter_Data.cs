@@ -11,7 +11,7 @@ namespace TicketCenter_Data
     #region Metadata Classes
 
     //Partial Class - CurrentEvent
-    [MetadataType(typeof(CurrentEvent.CurrentEventMetadata))]
+    [MetadataType(typeof(TicketCenter_Data.CurrentEventMetadata))]
     public partial class CurrentEvent
     {
         //CurrentEventMetadata
@@ -24,7 +24,7 @@ namespace TicketCenter_Data
 
 
     //Partial Class - TransferLog
-    [MetadataType(typeof(TransferLog.TransferLogMetadata))]
+    [MetadataType(typeof(TicketCenter_Data.TransferLogMetadata))]
     [Security(Action = "Insert", Role = "Users")]
     [Security(Action = "List", Role = "Users")]
     [Security(Action = "Details", Role = "Users")]
