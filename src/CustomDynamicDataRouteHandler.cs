@@ -1,6 +1,7 @@
 using System;
 using System.Web;
 using System.Web.DynamicData;
+using System.Web.Routing;
 using System.Linq;
 using System.Web.Security;
 using Aspnet.Samples.DynamicData;
@@ -9,7 +10,19 @@ using Aspnet.Samples.DynamicData;
 /// <summary>
 /// Provides a DynamicDataRouteHandler that takes role restrictions on tables into account.
 /// </summary>
-public class CustomDynamicDataRouteHandler : DynamicDataRouteHandler {
+public class CustomDynamicDataRouteHandler : DynamicDataRouteHandler, IRouteHandler {
+    /// <summary>
+    /// Mono's DynamicDataRouteHandler keeps the first handler it made for each table and action and
+    /// hands it to every later request, and it does not record the request's table. This records the
+    /// table for the page templates and lets CreateHandler decide each request for its own user.
+    /// </summary>
+    IHttpHandler IRouteHandler.GetHttpHandler(RequestContext requestContext) {
+        var route = (DynamicDataRoute)requestContext.RouteData.Route;
+        MetaTable table = route.GetTableFromRouteData(requestContext.RouteData);
+        SetRequestMetaTable(HttpContext.Current, table);
+        return CreateHandler(route, table, route.GetActionFromRouteData(requestContext.RouteData));
+    }
+
     /// <summary>
     /// Grants the page on the first rule that matches and returns null when none does. Order:
     /// full-access role, administrative role, the user's role named on the table for this action,

@@ -16,6 +16,13 @@ namespace TicketCenter.Tests
         public static string Create()
         {
             string folder = Path.Combine(Path.GetTempPath(), "itc-tests-" + Guid.NewGuid().ToString("N"));
+            CreateIn(folder);
+            AppDomain.CurrentDomain.SetData("DataDirectory", folder + Path.DirectorySeparatorChar);
+            return folder;
+        }
+
+        public static void CreateIn(string folder)
+        {
             Directory.CreateDirectory(folder);
             using (var connection = new SqliteConnection("Data Source=" + Path.Combine(folder, "ITC.sdf")))
             {
@@ -26,8 +33,6 @@ namespace TicketCenter.Tests
                     command.ExecuteNonQuery();
                 }
             }
-            AppDomain.CurrentDomain.SetData("DataDirectory", folder + Path.DirectorySeparatorChar);
-            return folder;
         }
     }
 }
