@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading;
 using System.Web;
 using System.Web.Hosting;
@@ -32,15 +35,39 @@ namespace TicketCenter.Tests
         }
 
         /// <summary>
-        /// Requests the page as the user (null for no one) and returns its status and text.
+        /// Requests the page as the user (null for no one), posting the form body if one is given, and
+        /// returns its status and text.
         /// </summary>
-        public Tuple<int, string> Get(string page, string user)
+        public Tuple<int, string> Get(string page, string user, string form = null)
         {
             var writer = new StringWriter();
-            var request = new Request(page, writer, user == null ? null : FormsAuthentication.FormsCookieName + "=" + FormsAuthentication.Encrypt(new FormsAuthenticationTicket(user, false, 30)));
+            var request = new Request(page, writer, user == null ? null : FormsAuthentication.FormsCookieName + "=" + FormsAuthentication.Encrypt(new FormsAuthenticationTicket(user, false, 30)), form);
             HttpRuntime.ProcessRequest(request);
             request.Done.WaitOne();
             return Tuple.Create(request.Status, writer.ToString());
+        }
+
+        /// <summary>
+        /// Fills the table's Insert page as the user would, each field found by its label (a list's
+        /// entry by its text), and submits it.
+        /// </summary>
+        public Tuple<int, string> Insert(string table, string user, IDictionary<string, string> values)
+        {
+            string page = table + "/Insert.aspx";
+            string text = Get(page, user).Item2;
+            var form = Regex.Matches(text, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"").Cast<Match>()
+                .Select(hidden => hidden.Groups[1].Value + "=" + HttpUtility.UrlEncode(HttpUtility.HtmlDecode(hidden.Groups[2].Value))).ToList();
+            foreach (Match row in Regex.Matches(text, "<tr><td>(.*?)</td><td>(.*?)</td></tr>", RegexOptions.Singleline))
+            {
+                string value;
+                if (values.TryGetValue(row.Groups[1].Value, out value))
+                {
+                    Match option = Regex.Match(row.Groups[2].Value, "<option value=\"([^\"]*)\">" + Regex.Escape(value) + "</option>");
+                    form.Add(Regex.Match(row.Groups[2].Value, "name=\"([^\"]+)\"").Groups[1].Value + "=" + HttpUtility.UrlEncode(option.Success ? option.Groups[1].Value : value));
+                }
+            }
+            form.Add("InsertButton=Insert");
+            return Get(page, user, string.Join("&", form));
         }
 
         public override object InitializeLifetimeService()
@@ -52,18 +79,42 @@ namespace TicketCenter.Tests
         {
             private readonly string cookie;
 
+            private readonly byte[] form;
+
             public readonly ManualResetEvent Done = new ManualResetEvent(false);
 
             public int Status;
 
-            public Request(string page, TextWriter output, string cookie) : base(page, null, output)
+            public Request(string page, TextWriter output, string cookie, string form) : base(page, null, output)
             {
                 this.cookie = cookie;
+                this.form = form == null ? null : System.Text.Encoding.UTF8.GetBytes(form);
+            }
+
+            public override string GetHttpVerbName()
+            {
+                return form == null ? "GET" : "POST";
             }
 
             public override string GetKnownRequestHeader(int index)
             {
-                return index == HeaderCookie ? cookie : base.GetKnownRequestHeader(index);
+                switch (index)
+                {
+                    case HeaderCookie: return cookie;
+                    case HeaderContentType: return form == null ? null : "application/x-www-form-urlencoded";
+                    case HeaderContentLength: return form == null ? null : form.Length.ToString();
+                    default: return base.GetKnownRequestHeader(index);
+                }
+            }
+
+            public override byte[] GetPreloadedEntityBody()
+            {
+                return form;
+            }
+
+            public override bool IsEntireEntityBodyIsPreloaded()
+            {
+                return form != null;
             }
 
             public override void SendStatus(int statusCode, string statusDescription)
