@@ -1,13 +1,12 @@
 using System;
 using System.Collections.Generic;
-using AssociationAttribute = System.Data.Linq.Mapping.AssociationAttribute;
-using ColumnAttribute = System.Data.Linq.Mapping.ColumnAttribute;
 using System.Linq;
-using System.Reflection;
 using System.Web;
 using System.Web.DynamicData;
 using System.Web.UI;
 using System.Web.UI.WebControls;
+using AssociationAttribute = System.Data.Linq.Mapping.AssociationAttribute;
+using ColumnAttribute = System.Data.Linq.Mapping.ColumnAttribute;
 
 /// <summary>
 /// What the page and field templates need to know of a table that Mono's Dynamic Data does not read
@@ -101,8 +100,7 @@ public static class Scaffolding
 
     private static T Mapping<T>(MetaColumn column) where T : Attribute
     {
-        PropertyInfo property = column.Table.EntityType.GetProperty(column.Name);
-        return property == null ? null : (T)Attribute.GetCustomAttribute(property, typeof(T));
+        return (T)Attribute.GetCustomAttribute(column.Table.EntityType.GetProperty(column.Name), typeof(T));
     }
 }
 

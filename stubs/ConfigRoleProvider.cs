@@ -34,10 +34,7 @@ namespace TicketCenter.Stubs
             return members.TryGetValue(roleName, out users) && users.Contains(username, StringComparer.OrdinalIgnoreCase);
         }
 
-        public override string[] GetRolesForUser(string username)
-        {
-            return members.Keys.Where(role => IsUserInRole(username, role)).ToArray();
-        }
+        public override string[] GetRolesForUser(string username) { throw new NotSupportedException(); }
 
         public override bool RoleExists(string roleName) { throw new NotSupportedException(); }
 

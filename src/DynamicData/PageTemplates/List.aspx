@@ -18,7 +18,11 @@
     void AddFields(object sender, RepeaterItemEventArgs e)
     {
         Control fields = e.Item.FindControl("Fields");
-        foreach (MetaColumn column in fields == null ? new MetaColumn[0] : columns)
+        if (fields == null)
+        {
+            return;
+        }
+        foreach (MetaColumn column in columns)
         {
             fields.Controls.Add(new LiteralControl("<td>"));
             fields.Controls.Add(Scaffolding.Field(column, DataBoundControlMode.ReadOnly));

@@ -10,9 +10,7 @@ namespace Aspnet.Samples.DynamicData
     {
         public bool IsUserInAdmimistrativeRole()
         {
-            return typeof(AdminRoles).GetCustomAttributes(typeof(SecurityAttribute), true)
-                .OfType<SecurityAttribute>()
-                .Any(attribute => Roles.IsUserInRole(attribute.Role));
+            return typeof(AdminRoles).GetCustomAttributes(true).OfType<SecurityAttribute>().Any(attribute => Roles.IsUserInRole(attribute.Role));
         }
     }
 }
