@@ -13,12 +13,11 @@ namespace TicketCenter.Tests
     /// </summary>
     public static class FreshDatabase
     {
-        public static string Create()
+        public static void Create()
         {
             string folder = Path.Combine(Path.GetTempPath(), "itc-tests-" + Guid.NewGuid().ToString("N"));
             CreateIn(folder);
             AppDomain.CurrentDomain.SetData("DataDirectory", folder + Path.DirectorySeparatorChar);
-            return folder;
         }
 
         public static void CreateIn(string folder)
