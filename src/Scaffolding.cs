@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.Specialized;
 using System.Linq;
 using System.Web;
 using System.Web.DynamicData;
@@ -96,6 +97,19 @@ public static class Scaffolding
             fields.Add(field);
         }
         return fields;
+    }
+
+    /// <summary>
+    /// The values that the field templates hold, by column or foreign key name.
+    /// </summary>
+    public static OrderedDictionary Values(IEnumerable<Control> fields)
+    {
+        var values = new OrderedDictionary();
+        foreach (Control field in fields)
+        {
+            ((IBindableControl)field).ExtractValues(values);
+        }
+        return values;
     }
 
     private static T Mapping<T>(MetaColumn column) where T : Attribute

@@ -31,12 +31,7 @@
 
     void Update(object sender, EventArgs e)
     {
-        var values = new OrderedDictionary();
-        foreach (Control field in fields)
-        {
-            ((IBindableControl)field).ExtractValues(values);
-        }
-        EditDataSource.Update(new OrderedDictionary(), values, null);
+        EditDataSource.Update(new OrderedDictionary(), Scaffolding.Values(fields), null);
         Response.Redirect(table.ListActionPath);
     }
 </script>

@@ -26,11 +26,7 @@
 
     void Insert(object sender, EventArgs e)
     {
-        var values = new OrderedDictionary();
-        foreach (Control field in fields)
-        {
-            ((IBindableControl)field).ExtractValues(values);
-        }
+        OrderedDictionary values = Scaffolding.Values(fields);
         object row = Activator.CreateInstance(table.EntityType);
         foreach (DictionaryEntry value in values)
         {
@@ -56,7 +52,7 @@
 <head runat="server"><title></title></head>
 <body>
     <form runat="server">
-        <h2>Add new entry to <%= Title %></h2>
+        <h2>Add new entry to <%= HttpUtility.HtmlEncode(Title) %></h2>
         <table><asp:PlaceHolder ID="Fields" runat="server" /></table>
         <asp:Button ID="InsertButton" runat="server" Text="Insert" OnClick="Insert" />
         <p><asp:Label ID="Message" runat="server" ForeColor="Red" /></p>
