@@ -30,7 +30,22 @@ namespace System.Data.SqlServerCe
 
         public override void Close() { inner.Close(); }
 
-        public override DataTable GetSchemaTable() { return inner.GetSchemaTable(); }
+        /// <summary>
+        /// SQLite's INTEGER PRIMARY KEY comes back as Int64 where SQL Server's int IDENTITY is an int, and
+        /// LINQ to SQL buffers rows into a DataTable typed by this schema; the schema has no bigint.
+        /// </summary>
+        public override DataTable GetSchemaTable()
+        {
+            DataTable schema = inner.GetSchemaTable();
+            foreach (DataRow column in schema.Rows)
+            {
+                if ((Type)column["DataType"] == typeof(long))
+                {
+                    column["DataType"] = typeof(int);
+                }
+            }
+            return schema;
+        }
 
         public override bool GetBoolean(int ordinal) { return inner.GetBoolean(ordinal); }
 
