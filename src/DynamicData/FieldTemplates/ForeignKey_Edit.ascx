@@ -11,6 +11,15 @@
         }
     }
 
+    protected override void OnDataBinding(EventArgs e)
+    {
+        base.OnDataBinding(e);
+        if (Mode == DataBoundControlMode.Edit)
+        {
+            DropDownList1.SelectedValue = DataBinder.Eval(Row, Scaffolding.Association(Column).ThisKey).ToString();
+        }
+    }
+
     protected override void ExtractValues(System.Collections.Specialized.IOrderedDictionary dictionary)
     {
         string foreignKey = Scaffolding.Association(Column).ThisKey;

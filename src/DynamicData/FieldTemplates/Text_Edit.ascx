@@ -7,4 +7,4 @@
         dictionary[Column.Name] = TextBox1.Text.Length == 0 ? null : Convert.ChangeType(TextBox1.Text, type);
     }
 </script>
-<asp:TextBox ID="TextBox1" runat="server" Text='<%# Mode == DataBoundControlMode.Insert ? Column.DefaultValue : DataBinder.Eval(Row, Column.Name) %>' />
+<asp:TextBox ID="TextBox1" runat="server" Text='<%# Mode == DataBoundControlMode.Insert ? Column.DefaultValue : string.Format(Column.ApplyFormatInEditMode ? Column.DataFormatString : "{0}", DataBinder.Eval(Row, Column.Name)) %>' />

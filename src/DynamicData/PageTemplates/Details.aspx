@@ -2,13 +2,12 @@
 <script runat="server">
     protected MetaTable table;
 
-    // Mono's Dynamic Data knows no primary keys, so the links carry none and the page shows the
-    // table's first row, as Mono's LinqDataSource would.
+    // The row is the one whose keys the query string names.
     void Page_Load(object sender, EventArgs e)
     {
         table = DynamicDataRouteHandler.GetRequestMetaTable(Context);
         Title = Scaffolding.DisplayName(table);
-        Row.DataSource = table.GetQuery().Cast<object>().Take(1);
+        Row.DataSource = Scaffolding.Where(table.GetQuery(), Request.QueryString).Cast<object>().Take(1);
         Row.DataBind();
     }
 

@@ -1,5 +1,4 @@
 <%@ Page Language="C#" %>
-<%@ Import Namespace="System.Collections.Specialized" %>
 <%@ Import Namespace="System.ComponentModel.DataAnnotations" %>
 <%@ Import Namespace="System.Data.Linq" %>
 <script runat="server">
@@ -26,12 +25,8 @@
 
     void Insert(object sender, EventArgs e)
     {
-        OrderedDictionary values = Scaffolding.Values(fields);
         object row = Activator.CreateInstance(table.EntityType);
-        foreach (DictionaryEntry value in values)
-        {
-            table.EntityType.GetProperty((string)value.Key).SetValue(row, value.Value, null);
-        }
+        Scaffolding.SetValues(row, fields);
         try
         {
             using (var context = (DataContext)table.CreateContext())

@@ -5,13 +5,13 @@
     protected MetaColumn[] columns;
 
     // Mono's LinqDataSource and DynamicDataManager disagree on the table's name, so the rows come
-    // from the table's own query and each field from its template.
+    // from the table's own query, as far as the query string names them, and each field from its template.
     void Page_Load(object sender, EventArgs e)
     {
         table = DynamicDataRouteHandler.GetRequestMetaTable(Context);
         Title = Scaffolding.DisplayName(table);
         columns = Scaffolding.Columns(table, DataBoundControlMode.ReadOnly).ToArray();
-        Rows.DataSource = table.GetQuery();
+        Rows.DataSource = Scaffolding.Where(table.GetQuery(), Request.QueryString);
         Rows.DataBind();
     }
 
@@ -44,8 +44,8 @@
             <ItemTemplate>
                     <tr>
                         <td>
-                            <a href="<%# table.GetActionPath(PageAction.Details, Container.DataItem) %>">Details</a>
-                            <a href="<%# table.GetActionPath(PageAction.Edit, Container.DataItem) %>">Edit</a>
+                            <a href="<%# Scaffolding.ActionPath(table, PageAction.Details, Container.DataItem) %>">Details</a>
+                            <a href="<%# Scaffolding.ActionPath(table, PageAction.Edit, Container.DataItem) %>">Edit</a>
                         </td>
                         <asp:PlaceHolder ID="Fields" runat="server" />
                     </tr>
