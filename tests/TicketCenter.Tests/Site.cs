@@ -48,26 +48,33 @@ namespace TicketCenter.Tests
         }
 
         /// <summary>
-        /// Fills the table's Insert page as the user would, each field found by its label (a list's
-        /// entry by its text), and submits it.
+        /// Fills the page's form as a browser would, each field found by its label (a list's entry by
+        /// its text) and the others left as the page shows them, and submits it with its button.
         /// </summary>
-        public Tuple<int, string> Insert(string table, string user, IDictionary<string, string> values)
+        public Tuple<int, string> Submit(string page, string user, IDictionary<string, string> values)
         {
-            string page = table + "/Insert.aspx";
             string text = Get(page, user).Item2;
-            var form = Regex.Matches(text, "<input type=\"hidden\" name=\"([^\"]+)\" id=\"[^\"]*\" value=\"([^\"]*)\"").Cast<Match>()
+            var form = Regex.Matches(text, "<input type=\"(?:hidden|submit)\" name=\"([^\"]+)\" (?:id=\"[^\"]*\" )?value=\"([^\"]*)\"").Cast<Match>()
                 .Select(hidden => hidden.Groups[1].Value + "=" + HttpUtility.UrlEncode(HttpUtility.HtmlDecode(hidden.Groups[2].Value))).ToList();
             foreach (Match row in Regex.Matches(text, "<tr><td>(.*?)</td><td>(.*?)</td></tr>", RegexOptions.Singleline))
             {
+                string cell = row.Groups[2].Value;
+                Match name = Regex.Match(cell, "name=\"([^\"]+)\"");
                 string value;
-                if (values.TryGetValue(row.Groups[1].Value, out value))
+                Match shown = values.TryGetValue(row.Groups[1].Value, out value)
+                    ? Regex.Match(cell, "<option (?:selected=\"selected\" )?value=\"([^\"]*)\">" + Regex.Escape(value) + "</option>")
+                    : Regex.Match(cell, cell.Contains("selected=\"selected\"") ? "selected=\"selected\" value=\"([^\"]*)\"" : "value=\"([^\"]*)\"");
+                if (name.Success && (value != null || shown.Success))
                 {
-                    Match option = Regex.Match(row.Groups[2].Value, "<option value=\"([^\"]*)\">" + Regex.Escape(value) + "</option>");
-                    form.Add(Regex.Match(row.Groups[2].Value, "name=\"([^\"]+)\"").Groups[1].Value + "=" + HttpUtility.UrlEncode(option.Success ? option.Groups[1].Value : value));
+                    form.Add(name.Groups[1].Value + "=" + HttpUtility.UrlEncode(shown.Success ? HttpUtility.HtmlDecode(shown.Groups[1].Value) : value));
                 }
             }
-            form.Add("InsertButton=Insert");
             return Get(page, user, string.Join("&", form));
+        }
+
+        public Tuple<int, string> Insert(string table, string user, IDictionary<string, string> values)
+        {
+            return Submit(table + "/Insert.aspx", user, values);
         }
 
         public override object InitializeLifetimeService()
@@ -85,7 +92,7 @@ namespace TicketCenter.Tests
 
             public int Status;
 
-            public Request(string page, TextWriter output, string cookie, string form) : base(page, null, output)
+            public Request(string page, TextWriter output, string cookie, string form) : base(page.TrimStart('/').Split('?')[0], page.Split('?').Skip(1).FirstOrDefault(), output)
             {
                 this.cookie = cookie;
                 this.form = form == null ? null : System.Text.Encoding.UTF8.GetBytes(form);
