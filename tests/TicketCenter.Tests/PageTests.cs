@@ -82,7 +82,8 @@ namespace TicketCenter.Tests
             var refused = Site.Submit(Links("TransferLog", "Edit", "clerk")[0], "clerk", new Dictionary<string, string> { { "Quantity", "18" } });
 
             Assert.Equal(200, refused.Item1);
-            Assert.Contains("Can only transfer 7 tickets.", refused.Item2);
+            // North holds 7, and this transfer has already moved 4 of its own.
+            Assert.Contains("Can only transfer 11 tickets.", refused.Item2);
         }
 
         [Fact]

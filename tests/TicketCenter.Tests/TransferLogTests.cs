@@ -67,6 +67,37 @@ namespace TicketCenter.Tests
         }
 
         [Fact]
+        public void UpdatedTransferMovesOnlyWhatItsQuantityChanged()
+        {
+            Transfer(4);
+            using (var dc = new ITCDataContext())
+            {
+                dc.TransferLogs.Single().Comments = "Paid";
+                dc.SubmitChanges();
+                Assert.Equal(new int?[] { 6, 9 }, Issued());
+
+                dc.TransferLogs.Single().QtyTransfer = 7;
+                dc.SubmitChanges();
+                Assert.Equal(new int?[] { 3, 12 }, Issued());
+            }
+        }
+
+        [Fact]
+        public void TransferToAJKWithoutAnAllocationLeavesTheSendersTickets()
+        {
+            using (var dc = new ITCDataContext())
+            {
+                var east = new JK { Name = "East" };
+                dc.JKs.InsertOnSubmit(east);
+                dc.SubmitChanges();
+                dc.TransferLogs.InsertOnSubmit(new TransferLog { EventID = eventId, JKIDFrom = fromJk, JKIDTo = east.JKID, DateTransfer = new DateTime(2027, 3, 1), QtyTransfer = 4 });
+                Assert.Throws<InvalidOperationException>(() => dc.SubmitChanges());
+            }
+
+            Assert.Equal(new int?[] { 10, 5 }, Issued());
+        }
+
+        [Fact]
         public void NegativeTransferIsRefused()
         {
             var error = Assert.Throws<ValidationException>(() => Transfer(-1));
