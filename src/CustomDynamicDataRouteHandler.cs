@@ -30,14 +30,14 @@ public class CustomDynamicDataRouteHandler : DynamicDataRouteHandler, IRouteHand
     /// </summary>
     public override IHttpHandler CreateHandler(DynamicDataRoute route, MetaTable table, string action) {
         var roles = Roles.GetAllRoles();
-        var administratorAttribute = typeof(AdminRoles).GetCustomAttributes(true);
-        var administeredAttribute = typeof(AnonymousRoles).GetCustomAttributes(true);
+        var administratorAttributes = typeof(AdminRoles).GetCustomAttributes(true);
+        var anonymousAttributes = typeof(AnonymousRoles).GetCustomAttributes(true);
 
         // The full-access and administrative checks do not depend on iRole, so with zero roles
         // defined they never run.
         for (int iRole = 0; iRole < roles.Length; iRole++) {
             // A user that can view all tables can access all tables
-            foreach (var attribute in administratorAttribute.OfType<SecurityAttribute>()) {
+            foreach (var attribute in administratorAttributes.OfType<SecurityAttribute>()) {
                 if (Roles.IsUserInRole(attribute.Role) && attribute.Action == "All") {
                     return base.CreateHandler(route, table, action);
                 }
@@ -45,7 +45,7 @@ public class CustomDynamicDataRouteHandler : DynamicDataRouteHandler, IRouteHand
 
             //Let administrator roles view all pages
             DynamicDataSecurity dynamicDataSecurity = new DynamicDataSecurity();
-            if (dynamicDataSecurity.IsUserInAdmimistrativeRole()) {
+            if (dynamicDataSecurity.IsUserInAdministrativeRole()) {
                 return base.CreateHandler(route, table, action);
             }
 
@@ -61,7 +61,7 @@ public class CustomDynamicDataRouteHandler : DynamicDataRouteHandler, IRouteHand
         }
 
         //Otherwise show the pages allowed for anonymous roles
-        foreach (var attribute in administeredAttribute.OfType<SecurityAttribute>()) {
+        foreach (var attribute in anonymousAttributes.OfType<SecurityAttribute>()) {
             // The handler is created with the anonymous attribute's action, not the requested one.
             foreach (var tableAttribute in table.Attributes.OfType<SecurityAttribute>()) {
                 if (tableAttribute.Role == attribute.Role)

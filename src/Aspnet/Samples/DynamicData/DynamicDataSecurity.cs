@@ -8,7 +8,7 @@ namespace Aspnet.Samples.DynamicData
     /// </summary>
     public class DynamicDataSecurity
     {
-        public bool IsUserInAdmimistrativeRole()
+        public bool IsUserInAdministrativeRole()
         {
             return typeof(AdminRoles).GetCustomAttributes(true).OfType<SecurityAttribute>().Any(attribute => Roles.IsUserInRole(attribute.Role));
         }
