@@ -14,12 +14,6 @@ namespace TicketCenter_Data
     [MetadataType(typeof(TicketCenter_Data.CurrentEventMetadata))]
     public partial class CurrentEvent
     {
-        //CurrentEventMetadata
-        public class CurrentEventMetadata
-        {
-        }
-
-
     }
 
 
@@ -31,12 +25,6 @@ namespace TicketCenter_Data
     [Security(Action = "Edit", Role = "Users")]
     public partial class TransferLog
     {
-        //TransferLogMetadata
-        public class TransferLogMetadata
-        {   
-        }
-
-
     }
 
     //Partial Class - TicketsAllocation
