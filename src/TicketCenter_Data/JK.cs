@@ -9,7 +9,7 @@ namespace TicketCenter_Data
     
     
     /// <summary>
-    /// There are no comments for Name in the schema.
+    /// There are no comments for TicketCenter_Data.JK in the schema.
     /// </summary>
     [global::System.Data.Linq.Mapping.TableAttribute(Name="dbo.JK")]
     [Aspnet.Samples.DynamicData.Security(Action="Details", Role="Users")]

@@ -35,11 +35,7 @@ namespace TicketCenter_Data
 		
 		private EntityRef<JK> _JK;
 
-		#region Extensibility Method Definitions
-
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
-
-		#endregion
 
 		public BankDeposit()
 		{
@@ -238,8 +234,7 @@ namespace TicketCenter_Data
 	public class BankDepositMetadata
 	{
 		[DisplayFormat(DataFormatString="{0:d}", ApplyFormatInEditMode=true)]
-		[DefaultValue(
-                        "mm-dd-yyyy")]
+		[DefaultValue("mm-dd-yyyy")]
 		[DisplayName("Date Deposit")]
 		public object DateDeposit { get; set; }
 		
@@ -275,11 +270,7 @@ namespace TicketCenter_Data
 		
 		private EntitySet<Event> _Events;
 
-		#region Extensibility Method Definitions
-
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
-
-		#endregion
 
 		public Committee()
 		{
@@ -520,11 +511,7 @@ namespace TicketCenter_Data
 		
 		private EntityRef<JK> _JK;
 
-		#region Extensibility Method Definitions
-
 		private static PropertyChangingEventArgs emptyChangingEventArgs = new PropertyChangingEventArgs(String.Empty);
-
-		#endregion
 
 		private void OnValidate(ChangeAction action)
 		{
